@@ -473,9 +473,9 @@ namespace Thermocouple_Calc
                     // value means the inverse polynomial came out low.
                     yaxis[i - 100] = (float)(i - tempCalc[i - 100]);
 
-                    // The split at 200 °C decides which of the two reported maxima this point
+                    // The split at 250 °C decides which of the two reported maxima this point
                     // counts toward.
-                    if (i < 200)
+                    if (i < 250)
                     {
                         // This keeps the signed error with the largest magnitude, not the largest
                         // value. Example: errors -0.2, 0.5, -0.7 leave x at -0.2, then 0.5, then
