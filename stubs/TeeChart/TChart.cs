@@ -31,6 +31,8 @@ namespace Steema.TeeChart
     public class TChart : Control
     {
         private const int gap = 6;
+        private static readonly StringFormat centred = new StringFormat { Alignment = StringAlignment.Center };
+        private static readonly StringFormat rightAligned = new StringFormat { Alignment = StringAlignment.Far };
 
         // The data region shown, or null for all of the data.
         private RectangleF? zoom;
@@ -55,7 +57,7 @@ namespace Steema.TeeChart
         public Page Page { get; } = new Page();
         public Panel Panel { get; } = new Panel();
         public Walls Walls { get; } = new Walls();
-        public SeriesCollection Series { get; private set; }
+        public SeriesCollection Series { get; }
 
         internal void ShowAll()
         {
@@ -103,6 +105,18 @@ namespace Steema.TeeChart
                 plot.Bottom - (float)((y - range.Top) / range.Height * plot.Height));
         }
 
+        /// <summary>
+        /// Draws each line centred across the chart, the first at top.
+        /// </summary>
+        private void DrawLines(Graphics g, string[] lines, int top)
+        {
+            int line = this.Font.Height;
+            for (int i = 0; i < lines.Length; i++)
+            {
+                g.DrawString(lines[i], this.Font, Brushes.Black, new RectangleF(0, top + i * line, this.ClientSize.Width, line), centred);
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -110,26 +124,16 @@ namespace Steema.TeeChart
             Rectangle plot = this.PlotArea();
             RectangleF range = this.DataRange();
             int line = this.Font.Height;
-            StringFormat centred = new StringFormat();
-            centred.Alignment = StringAlignment.Center;
-
-            for (int i = 0; i < this.Header.Lines.Length; i++)
-            {
-                g.DrawString(this.Header.Lines[i], this.Font, Brushes.Black, new RectangleF(0, i * line, this.ClientSize.Width, line), centred);
-            }
+            this.DrawLines(g, this.Header.Lines, 0);
             g.DrawRectangle(Pens.Gray, plot);
 
             // The range's ends at the ends of both axes.
             g.DrawString(range.Left.ToString("G4"), this.Font, Brushes.Black, plot.Left, plot.Bottom);
-            g.DrawString(range.Right.ToString("G4"), this.Font, Brushes.Black, new RectangleF(plot.Left, plot.Bottom, plot.Width, line), new StringFormat { Alignment = StringAlignment.Far });
+            g.DrawString(range.Right.ToString("G4"), this.Font, Brushes.Black, new RectangleF(plot.Left, plot.Bottom, plot.Width, line), rightAligned);
             g.DrawString(range.Bottom.ToString("G4"), this.Font, Brushes.Black, plot.Left - 3 * line, plot.Top);
             g.DrawString(range.Top.ToString("G4"), this.Font, Brushes.Black, plot.Left - 3 * line, plot.Bottom - line);
 
-            string[] bottomTitle = this.Axes.Bottom.Title.Lines;
-            for (int i = 0; i < bottomTitle.Length; i++)
-            {
-                g.DrawString(bottomTitle[i], this.Font, Brushes.Black, new RectangleF(0, plot.Bottom + (i + 1) * line, this.ClientSize.Width, line), centred);
-            }
+            this.DrawLines(g, this.Axes.Bottom.Title.Lines, plot.Bottom + line);
             g.TranslateTransform(0, plot.Top + plot.Height / 2);
             g.RotateTransform(-90);
             g.DrawString(this.Axes.Left.Title.Text, this.Font, Brushes.Black, new RectangleF(-plot.Height / 2, 0, plot.Height, line), centred);
