@@ -1132,7 +1132,7 @@ namespace Thermocouple_Calc
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -250 : -200 , Max Calc Err(°C) :" + a2.ToString() + "\r\nTemp Range(°C) -200 : 1000 , Max Calc Err(°C) :" + b2.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -250 : -200 , Max Calc Err(°C) :" + a2.ToString() + "\r\nTemp Range(°C) -200 : 1300 , Max Calc Err(°C) :" + b2.ToString();
                 this.line1.Invalidate();
                 this.line1.Add((Array)xaxis, (Array)yaxis);
             }

@@ -44,11 +44,11 @@ namespace Thermocouple_Calc.Tests
             return Find<TChart>(panel, "tChart1").Series.Single();
         }
 
-        [Fact]
-        public void OpeningTheEditorShowsTheStoredTypeAndClosesWithOk()
+        /// <summary>
+        /// Opens the editor as the host does; once the dialog shows, act gets it and its panel.
+        /// </summary>
+        private static DialogResult EditParams(CyInstance instance, Action<Form, Control> act)
         {
-            CyInstance instance = NewInstance("3");
-            Control panel = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -58,18 +58,44 @@ namespace Thermocouple_Calc.Tests
                 {
                     timer.Stop();
                     TabPage page = dialog.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Single(p => p.Text == "Properties");
-                    panel = page.Controls.OfType<Thermocouple_CalcComponentControl>().Single();
-                    dialog.AcceptButton.PerformClick();
+                    act(dialog, page.Controls.OfType<Thermocouple_CalcComponentControl>().Single());
                 }
             };
             timer.Start();
+            return ((ICyParamEditHook_v1)new CyCustomizer()).EditParams(instance, null, null);
+        }
 
-            DialogResult result = ((ICyParamEditHook_v1)new CyCustomizer()).EditParams(instance, null, null);
+        [Fact]
+        public void OpeningTheEditorShowsTheStoredTypeAndClosesWithOk()
+        {
+            CyInstance instance = NewInstance("3");
+            Control panel = null;
+
+            DialogResult result = EditParams(instance, (dialog, shown) =>
+            {
+                panel = shown;
+                dialog.AcceptButton.PerformClick();
+            });
 
             Assert.Equal(DialogResult.OK, result);
             Assert.True(Find<RadioButton>(panel, "m_radioButton3").Checked);
             Assert.Equal(1410, Curve(panel).XValues.Count);
             Assert.Equal(-210, Curve(panel).XValues[0]);
+            Assert.Equal("3", CommittedType(instance));
+        }
+
+        [Fact]
+        public void CancellingTheEditorKeepsTheStoredType()
+        {
+            CyInstance instance = NewInstance("3");
+
+            DialogResult result = EditParams(instance, (dialog, panel) =>
+            {
+                Find<RadioButton>(panel, "m_radioButton1").PerformClick();
+                dialog.CancelButton.PerformClick();
+            });
+
+            Assert.Equal(DialogResult.Cancel, result);
             Assert.Equal("3", CommittedType(instance));
         }
 
@@ -106,7 +132,13 @@ namespace Thermocouple_Calc.Tests
                 {
                     ranges[curve.XValues[i] < type.Split ? 0 : 1].Add(curve.YValues[i]);
                 }
-                double[] reported = Regex.Matches(Find<TChart>(panel, "tChart1").Axes.Bottom.Title.Text, @"Err\(°C\) ?:(\S+)")
+                // Each range written in the title is the plotted one, split where the maxima split.
+                string title = Find<TChart>(panel, "tChart1").Axes.Bottom.Title.Text;
+                int end = (int)curve.XValues.Last() + 1;
+                string[] expectedRanges = type.Split == null ? new[] { type.First + " " + end } : new[] { type.First + " " + type.Split, type.Split + " " + end };
+                Assert.Equal(expectedRanges, Regex.Matches(title, @"Range\(°C\)[ :]?(-?\d+) (?:to|:) (-?\d+)")
+                    .Cast<Match>().Select(m => m.Groups[1].Value + " " + m.Groups[2].Value).ToArray());
+                double[] reported = Regex.Matches(title, @"Err\(°C\) ?:(\S+)")
                     .Cast<Match>().Select(m => double.Parse(m.Groups[1].Value, CultureInfo.CurrentCulture)).ToArray();
                 double[] expected = ranges.Where(r => r.Count > 0)
                     .Select(r => r.OrderByDescending(Math.Abs).First()).ToArray();

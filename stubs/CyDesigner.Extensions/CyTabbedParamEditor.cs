@@ -17,10 +17,13 @@ namespace CyDesigner.Extensions.Gde
         private readonly TabControl tabs = new TabControl();
         private readonly List<ICyParamEditingControl> customPages = new List<ICyParamEditingControl>();
         private readonly List<CyParamExprDelegate> paramChangedHandlers = new List<CyParamExprDelegate>();
+        // The committed values as the dialog was made; closing without OK puts them back.
+        private readonly Dictionary<string, string> opened;
 
         public CyTabbedParamEditor(CyInstance instance)
         {
             this.instance = instance;
+            this.opened = instance.ParamNames.ToDictionary(name => name, name => instance.GetCommittedParam(name).Value);
             this.Text = "Configure";
             this.ClientSize = new Size(680, 470);
             this.tabs.Dock = DockStyle.Fill;
@@ -111,6 +114,22 @@ namespace CyDesigner.Extensions.Gde
             {
                 this.DialogResult = DialogResult.OK;
             }
+        }
+
+        /// <summary>
+        /// Closed with anything but OK, the dialog discards what was committed while it was open.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                foreach (KeyValuePair<string, string> param in this.opened)
+                {
+                    this.instance.SetParamExpr(param.Key, param.Value);
+                }
+                this.instance.CommitParamExprs();
+            }
+            base.OnFormClosed(e);
         }
     }
 }
