@@ -502,7 +502,7 @@ namespace Thermocouple_Calc
                 this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\r Temp Range(°C):100 to 250 Max Calc Err(°C):" + x.ToString() + "\r\nTemp Range(°C):250 to 1820 Max Calc Err(°C):" + y.ToString();
                 // The chart is redrawn with the 1720 points passed as one array pair.
                 this.line1.Invalidate();
-                this.line1.Add((Array)xaxis, (Array)yaxis);
+                this.line1.Add(xaxis, yaxis);
             }
 
         }
@@ -651,7 +651,7 @@ namespace Thermocouple_Calc
                 // for updating the x axis label
                 this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -250 to -200 , Max Calc Err(°C) :" + a2.ToString() + "\r\nTemp Range(°C) -200 : 1000 , Max Calc Err(°C) :" + b2.ToString();
                 this.line1.Invalidate();
-                this.line1.Add((Array)xaxis, (Array)yaxis);
+                this.line1.Add(xaxis, yaxis);
 
             }
 
@@ -769,7 +769,7 @@ namespace Thermocouple_Calc
                 // for updating the x axis label
                 this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -210 : 1200 , Max Calc Err(°C) :" + x.ToString();
                 this.line1.Invalidate();
-                this.line1.Add((Array)xaxis, (Array)yaxis);
+                this.line1.Add(xaxis, yaxis);
             }
 
         }
@@ -956,7 +956,7 @@ namespace Thermocouple_Calc
                 // for updating the x axis label
                 this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -200 : 1372 , Max Calc Err(°C) :" + x.ToString();
                 this.line1.Invalidate();
-                this.line1.Add((Array)xaxis, (Array)yaxis);
+                this.line1.Add(xaxis, yaxis);
             }
 
         }
@@ -1134,7 +1134,7 @@ namespace Thermocouple_Calc
                 // for updating the x axis label
                 this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -250 : -200 , Max Calc Err(°C) :" + a2.ToString() + "\r\nTemp Range(°C) -200 : 1300 , Max Calc Err(°C) :" + b2.ToString();
                 this.line1.Invalidate();
-                this.line1.Add((Array)xaxis, (Array)yaxis);
+                this.line1.Add(xaxis, yaxis);
             }
 
         }
@@ -1327,7 +1327,7 @@ namespace Thermocouple_Calc
                 // for updating the x axis label
                 this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -50 : 1768 , Max Calc Err(°C) :" + y.ToString();
                 this.line1.Invalidate();
-                this.line1.Add((Array)xaxis, (Array)yaxis);
+                this.line1.Add(xaxis, yaxis);
             }
         }
 
@@ -1468,7 +1468,7 @@ namespace Thermocouple_Calc
                 // for updating the x axis label
                 this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -50 : 1768 , Max Calc Err(°C) :" + y.ToString();
                 this.line1.Invalidate();
-                this.line1.Add((Array)xaxis, (Array)yaxis);
+                this.line1.Add(xaxis, yaxis);
             }
         }
 
@@ -1638,7 +1638,7 @@ namespace Thermocouple_Calc
                 // for updating the x axis label
                 this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C):-250 to -200 Max Calc Err(°C):" + a2.ToString() + "\r\nTemp Range(°C):-200 to 400 Max Calc Err(°C):" + b2.ToString();
                 this.line1.Invalidate();
-                this.line1.Add((Array)xaxis, (Array)yaxis);
+                this.line1.Add(xaxis, yaxis);
             }
         }
 
@@ -1695,8 +1695,6 @@ namespace Thermocouple_Calc
         /// </summary>
         public void UpdateFormFromParams()
         {
-            CyParamNames names = new CyParamNames();
-
             // This is set before the switch so the field is filled even before a handler runs. The
             // handler that follows sets it again.
             thermocoupleSelected = this.parameters.ThermocoupleType;
