@@ -471,7 +471,7 @@ namespace Thermocouple_Calc
                     // The error is the loop temperature minus the temperature recovered from its
                     // own mV value. Zero means the round trip returned the same degree. A positive
                     // value means the inverse polynomial came out low.
-                    yaxis[i - 100] = (float)(i - tempCalc[i - 100]);
+                    yaxis[i - 100] = i - tempCalc[i - 100];
 
                     // The split at 250 °C decides which of the two reported maxima this point
                     // counts toward.
@@ -628,7 +628,7 @@ namespace Thermocouple_Calc
 
                 for (int i = -250; i < 1000; i++)
                 {
-                    yaxis[i + 250] = (float)(i - tempCalc[i + 250]);
+                    yaxis[i + 250] = i - tempCalc[i + 250];
                     xaxis[i + 250] = i;
 
                     if (i < -200)
@@ -755,7 +755,7 @@ namespace Thermocouple_Calc
 
                 for (int i = -210; i < 1200; i++)
                 {
-                    yaxis[i + 210] = (float)(i - tempCalc[i + 210]);
+                    yaxis[i + 210] = i - tempCalc[i + 210];
                     xaxis[i + 210] = i;
 
                     
@@ -942,7 +942,7 @@ namespace Thermocouple_Calc
                 // neither plotted nor counted in the maximum.
                 for (int i = -200; i < 1372; i++)
                 {
-                    yaxis[i + 200] = (float)(i - tempCalc[i + 250]);
+                    yaxis[i + 200] = i - tempCalc[i + 250];
                     xaxis[i + 200] = i;
 
 
@@ -1111,7 +1111,7 @@ namespace Thermocouple_Calc
 
                 for (int i = -250; i < 1300; i++)
                 {
-                    yaxis[i + 250] = (float)(i - tempCalc[i + 250]);
+                    yaxis[i + 250] = i - tempCalc[i + 250];
                     xaxis[i + 250] = i;
 
                     if (i < -200)
@@ -1316,7 +1316,7 @@ namespace Thermocouple_Calc
 
                 for (int i = -50; i < 1768; i++)
                 {
-                    yaxis[i + 50] = (float)(i - tempCalc[i + 50]);
+                    yaxis[i + 50] = i - tempCalc[i + 50];
                     xaxis[i + 50] = i;
                     if (Math.Abs(y) < Math.Abs(yaxis[i + 50]))
                     {
@@ -1457,7 +1457,7 @@ namespace Thermocouple_Calc
 
                 for (int i = -50; i < 1768; i++)
                 {
-                    yaxis[i + 50] = (float)(i - tempCalc[i + 50]);
+                    yaxis[i + 50] = i - tempCalc[i + 50];
                     xaxis[i + 50] = i;
                     if (Math.Abs(y) < Math.Abs(yaxis[i + 50]))
                     {
@@ -1616,7 +1616,7 @@ namespace Thermocouple_Calc
 
                 for (int i = -250; i < 400; i++)
                 {
-                    yaxis[i + 250] = (float)(i - tempCalc[i + 250]);
+                    yaxis[i + 250] = i - tempCalc[i + 250];
                     if (i < -200)
                     {
                         if (Math.Abs(a2) < Math.Abs(yaxis[i + 250]))
