@@ -464,7 +464,7 @@ namespace Thermocouple_Calc
                 // X order set on line1.
                 float[] yaxis = new float[1720];
 
-                float x = 0, y = 0; //this is for finding out the maximum value of temperature calculation error in a region
+                float lowRangeMaxError = 0, highRangeMaxError = 0; //this is for finding out the maximum value of temperature calculation error in a region
 
                 for (int i = 100; i < 1820; i++)
                 {
@@ -478,20 +478,20 @@ namespace Thermocouple_Calc
                     if (i < 250)
                     {
                         // This keeps the signed error with the largest magnitude, not the largest
-                        // value. Example: errors -0.2, 0.5, -0.7 leave x at -0.2, then 0.5, then
-                        // -0.7. Because x starts at 0, a range with no error shows 0.
-                        if (Math.Abs(x) < Math.Abs(yaxis[i - 100]))
+                        // value. Example: errors -0.2, 0.5, -0.7 leave lowRangeMaxError at -0.2, then
+                        // 0.5, then -0.7. Because it starts at 0, a range with no error shows 0.
+                        if (Math.Abs(lowRangeMaxError) < Math.Abs(yaxis[i - 100]))
                         {
                             // The stored maximum is rounded to 3 decimals, and later comparisons
                             // use that rounded magnitude.
-                            x = (float)Math.Round(yaxis[i - 100], 3);
+                            lowRangeMaxError = (float)Math.Round(yaxis[i - 100], 3);
                         }
                     }
                     else
                     {
-                        if (Math.Abs(y) < Math.Abs(yaxis[i - 100]))
+                        if (Math.Abs(highRangeMaxError) < Math.Abs(yaxis[i - 100]))
                         {
-                            y = (float)Math.Round(yaxis[i - 100], 3);
+                            highRangeMaxError = (float)Math.Round(yaxis[i - 100], 3);
                         }
                     }
 
@@ -499,7 +499,7 @@ namespace Thermocouple_Calc
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\r Temp Range(°C):100 to 250 Max Calc Err(°C):" + x.ToString() + "\r\nTemp Range(°C):250 to 1820 Max Calc Err(°C):" + y.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\r Temp Range(°C):100 to 250 Max Calc Err(°C):" + lowRangeMaxError.ToString() + "\r\nTemp Range(°C):250 to 1820 Max Calc Err(°C):" + highRangeMaxError.ToString();
                 // The chart is redrawn with the 1720 points passed as one array pair.
                 this.line1.Invalidate();
                 this.line1.Add(xaxis, yaxis);
@@ -622,9 +622,9 @@ namespace Thermocouple_Calc
                 //updating the graph
                 int[] xaxis = new int[1250];
                 float[] yaxis = new float[1250];
-                // a2 collects the errors from -250 to -201 °C, and b2 collects those from -200 to
-                // 999 °C.
-                float a2 = 0, b2 = 0; //this is for finding out the maximum value of temperature calculation error in a region
+                // lowRangeMaxError collects the errors from -250 to -201 °C, and highRangeMaxError
+                // collects those from -200 to 999 °C.
+                float lowRangeMaxError = 0, highRangeMaxError = 0; //this is for finding out the maximum value of temperature calculation error in a region
 
                 for (int i = -250; i < 1000; i++)
                 {
@@ -633,23 +633,23 @@ namespace Thermocouple_Calc
 
                     if (i < -200)
                     {
-                        if (Math.Abs(a2) < Math.Abs(yaxis[i + 250]))
+                        if (Math.Abs(lowRangeMaxError) < Math.Abs(yaxis[i + 250]))
                         {
-                            a2 = (float)Math.Round(yaxis[i + 250], 3);
+                            lowRangeMaxError = (float)Math.Round(yaxis[i + 250], 3);
                         }
 
                     }
                     else
                     {
-                        if (Math.Abs(b2) < Math.Abs(yaxis[i + 250]))
+                        if (Math.Abs(highRangeMaxError) < Math.Abs(yaxis[i + 250]))
                         {
-                            b2 = (float)Math.Round(yaxis[i + 250], 3);
+                            highRangeMaxError = (float)Math.Round(yaxis[i + 250], 3);
                         }
                     }
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -250 to -200 , Max Calc Err(°C) :" + a2.ToString() + "\r\nTemp Range(°C) -200 : 1000 , Max Calc Err(°C) :" + b2.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -250 to -200 , Max Calc Err(°C) :" + lowRangeMaxError.ToString() + "\r\nTemp Range(°C) -200 : 1000 , Max Calc Err(°C) :" + highRangeMaxError.ToString();
                 this.line1.Invalidate();
                 this.line1.Add(xaxis, yaxis);
 
@@ -751,7 +751,7 @@ namespace Thermocouple_Calc
                     }
                 }
                 // One maximum is kept over the whole plotted range; it is not split by region.
-                float x = 0; //this is for finding out the maximum value of temperature calculation error in a region
+                float maxError = 0; //this is for finding out the maximum value of temperature calculation error in a region
 
                 for (int i = -210; i < 1200; i++)
                 {
@@ -759,15 +759,15 @@ namespace Thermocouple_Calc
                     xaxis[i + 210] = i;
 
                     
-                        if (Math.Abs(x) < Math.Abs(yaxis[i + 210]))
+                        if (Math.Abs(maxError) < Math.Abs(yaxis[i + 210]))
                         {
-                            x = (float)Math.Round(yaxis[i + 210], 3);
+                            maxError = (float)Math.Round(yaxis[i + 210], 3);
                         }
                     
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -210 : 1200 , Max Calc Err(°C) :" + x.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -210 : 1200 , Max Calc Err(°C) :" + maxError.ToString();
                 this.line1.Invalidate();
                 this.line1.Add(xaxis, yaxis);
             }
@@ -934,7 +934,7 @@ namespace Thermocouple_Calc
                         }
                     }
                 }
-                float x = 0; //this is for finding out the maximum value of temperature calculation error in a region
+                float maxError = 0; //this is for finding out the maximum value of temperature calculation error in a region
 
                 // The plot starts at -200 while tempCalc starts at -250. So temperature i is read
                 // from tempCalc[i + 250] but written to yaxis[i + 200]. Example: i = -200 reads
@@ -946,15 +946,15 @@ namespace Thermocouple_Calc
                     xaxis[i + 200] = i;
 
 
-                    if (Math.Abs(x) < Math.Abs(yaxis[i + 200]))
+                    if (Math.Abs(maxError) < Math.Abs(yaxis[i + 200]))
                     {
-                        x = (float)Math.Round(yaxis[i + 200], 3);
+                        maxError = (float)Math.Round(yaxis[i + 200], 3);
                     }
 
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -200 : 1372 , Max Calc Err(°C) :" + x.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -200 : 1372 , Max Calc Err(°C) :" + maxError.ToString();
                 this.line1.Invalidate();
                 this.line1.Add(xaxis, yaxis);
             }
@@ -1105,9 +1105,9 @@ namespace Thermocouple_Calc
                         }
                     }
                 }
-                // a2 collects the errors from -250 to -201 °C, and b2 collects those from -200 to
-                // 1299 °C.
-                float a2 = 0, b2 = 0; //this is for finding out the maximum value of temperature calculation error in a region
+                // lowRangeMaxError collects the errors from -250 to -201 °C, and highRangeMaxError
+                // collects those from -200 to 1299 °C.
+                float lowRangeMaxError = 0, highRangeMaxError = 0; //this is for finding out the maximum value of temperature calculation error in a region
 
                 for (int i = -250; i < 1300; i++)
                 {
@@ -1116,23 +1116,23 @@ namespace Thermocouple_Calc
 
                     if (i < -200)
                     {
-                        if (Math.Abs(a2) < Math.Abs(yaxis[i + 250]))
+                        if (Math.Abs(lowRangeMaxError) < Math.Abs(yaxis[i + 250]))
                         {
-                            a2 = (float)Math.Round(yaxis[i + 250], 3);
+                            lowRangeMaxError = (float)Math.Round(yaxis[i + 250], 3);
                         }
 
                     }
                     else
                     {
-                        if (Math.Abs(b2) < Math.Abs(yaxis[i + 250]))
+                        if (Math.Abs(highRangeMaxError) < Math.Abs(yaxis[i + 250]))
                         {
-                            b2 = (float)Math.Round(yaxis[i + 250], 3);
+                            highRangeMaxError = (float)Math.Round(yaxis[i + 250], 3);
                         }
                     }
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -250 : -200 , Max Calc Err(°C) :" + a2.ToString() + "\r\nTemp Range(°C) -200 : 1300 , Max Calc Err(°C) :" + b2.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -250 : -200 , Max Calc Err(°C) :" + lowRangeMaxError.ToString() + "\r\nTemp Range(°C) -200 : 1300 , Max Calc Err(°C) :" + highRangeMaxError.ToString();
                 this.line1.Invalidate();
                 this.line1.Add(xaxis, yaxis);
             }
@@ -1312,20 +1312,20 @@ namespace Thermocouple_Calc
                 float[] yaxis = new float[1818];
 
                 // One maximum is kept over -50 to 1767 °C.
-                float y = 0; //this is for finding out the maximum value of temperature calculation error in a region
+                float maxError = 0; //this is for finding out the maximum value of temperature calculation error in a region
 
                 for (int i = -50; i < 1768; i++)
                 {
                     yaxis[i + 50] = i - tempCalc[i + 50];
                     xaxis[i + 50] = i;
-                    if (Math.Abs(y) < Math.Abs(yaxis[i + 50]))
+                    if (Math.Abs(maxError) < Math.Abs(yaxis[i + 50]))
                     {
-                        y = (float)Math.Round(yaxis[i + 50], 3);
+                        maxError = (float)Math.Round(yaxis[i + 50], 3);
                     }
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -50 : 1768 , Max Calc Err(°C) :" + y.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -50 : 1768 , Max Calc Err(°C) :" + maxError.ToString();
                 this.line1.Invalidate();
                 this.line1.Add(xaxis, yaxis);
             }
@@ -1453,20 +1453,20 @@ namespace Thermocouple_Calc
                 int[] xaxis = new int[1818];
                 float[] yaxis = new float[1818];
 
-                float y = 0; //this is for finding out the maximum value of temperature calculation error in a region
+                float maxError = 0; //this is for finding out the maximum value of temperature calculation error in a region
 
                 for (int i = -50; i < 1768; i++)
                 {
                     yaxis[i + 50] = i - tempCalc[i + 50];
                     xaxis[i + 50] = i;
-                    if (Math.Abs(y) < Math.Abs(yaxis[i + 50]))
+                    if (Math.Abs(maxError) < Math.Abs(yaxis[i + 50]))
                     {
-                        y = (float)Math.Round(yaxis[i + 50], 3);
+                        maxError = (float)Math.Round(yaxis[i + 50], 3);
                     }
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -50 : 1768 , Max Calc Err(°C) :" + y.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C) -50 : 1768 , Max Calc Err(°C) :" + maxError.ToString();
                 this.line1.Invalidate();
                 this.line1.Add(xaxis, yaxis);
             }
@@ -1610,25 +1610,25 @@ namespace Thermocouple_Calc
                 // updating the graph
                 int[] xaxis = new int[650];
                 float[] yaxis = new float[650];
-                // a2 collects the errors from -250 to -201 °C, and b2 collects those from -200 to
-                // 399 °C.
-                float a2 = 0, b2 = 0; //this is for finding out the maximum value of temperature calculation error in a region
+                // lowRangeMaxError collects the errors from -250 to -201 °C, and highRangeMaxError
+                // collects those from -200 to 399 °C.
+                float lowRangeMaxError = 0, highRangeMaxError = 0; //this is for finding out the maximum value of temperature calculation error in a region
 
                 for (int i = -250; i < 400; i++)
                 {
                     yaxis[i + 250] = i - tempCalc[i + 250];
                     if (i < -200)
                     {
-                        if (Math.Abs(a2) < Math.Abs(yaxis[i + 250]))
+                        if (Math.Abs(lowRangeMaxError) < Math.Abs(yaxis[i + 250]))
                         {
-                            a2 = (float)Math.Round(yaxis[i + 250], 3);
+                            lowRangeMaxError = (float)Math.Round(yaxis[i + 250], 3);
                         }
                     }
                     else
                     {
-                        if (Math.Abs(b2) < Math.Abs(yaxis[i + 250]))
+                        if (Math.Abs(highRangeMaxError) < Math.Abs(yaxis[i + 250]))
                         {
-                            b2 = (float)Math.Round(yaxis[i + 250], 3);
+                            highRangeMaxError = (float)Math.Round(yaxis[i + 250], 3);
                         }
                     }
                     xaxis[i + 250] = i;
@@ -1636,7 +1636,7 @@ namespace Thermocouple_Calc
                 }
 
                 // for updating the x axis label
-                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C):-250 to -200 Max Calc Err(°C):" + a2.ToString() + "\r\nTemp Range(°C):-200 to 400 Max Calc Err(°C):" + b2.ToString();
+                this.tChart1.Axes.Bottom.Title.Text = "Temperature(°C)\n\rTemp Range(°C):-250 to -200 Max Calc Err(°C):" + lowRangeMaxError.ToString() + "\r\nTemp Range(°C):-200 to 400 Max Calc Err(°C):" + highRangeMaxError.ToString();
                 this.line1.Invalidate();
                 this.line1.Add(xaxis, yaxis);
             }
